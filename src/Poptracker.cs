@@ -25,16 +25,14 @@ public class Poptracker : MonoBehaviour
     }
     private void OnMouseDown()
     {
-        // Replaces the prefab reference with the spawned instance, so a second click on the same
-        // balloon clones that instance rather than the prefab.
-        bubbleParticles = Instantiate(bubbleParticles, transform.position, Quaternion.identity);
+        GameObject particles = Instantiate(bubbleParticles, transform.position, Quaternion.identity);
         pop.Play();
         spawner = GameObject.Find("BalloonSpawner");
         // Frees a spawn slot as soon as the balloon is clicked, before it is destroyed, so a
         // replacement can spawn while the pop sound plays.
         spawner.GetComponent<SpawnBalloon>().currentBalloon--;
         Destroy(gameObject,poplength.length);                           //Destroys the balloon once the pop sound has played.
-        Destroy(bubbleParticles,5f);                  //Destroys the spawned particles.
+        Destroy(particles,5f);                  //Destroys the spawned particles.
     }
 
 }
