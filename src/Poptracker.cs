@@ -6,6 +6,7 @@ public class Poptracker : MonoBehaviour
     public GameObject bubbleParticles;
     public AudioSource pop;
     public AudioClip poplength;
+    private bool popped;
 
     // Start is called before the first frame update
     void Start()
@@ -30,7 +31,8 @@ public class Poptracker : MonoBehaviour
         spawner = GameObject.Find("BalloonSpawner");
         // Frees a spawn slot as soon as the balloon is clicked, before it is destroyed, so a
         // replacement can spawn while the pop sound plays.
-        spawner.GetComponent<SpawnBalloon>().currentBalloon--;
+        if (!popped) spawner.GetComponent<SpawnBalloon>().currentBalloon--;
+        popped = true;
         Destroy(gameObject,poplength.length);                           //Destroys the balloon once the pop sound has played.
         Destroy(particles,5f);                  //Destroys the spawned particles.
     }

@@ -1,4 +1,4 @@
-// A stand-in for Unity: what the game's scripts call, and the loop that runs their frames.
+// A stand-in for Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +10,7 @@ public record struct Vector2(float x, float y);
 
 public struct Quaternion
 {
-    public static Quaternion identity => new();
+    public static Quaternion identity;
 }
 
 public class Transform
@@ -48,7 +48,7 @@ public class GameObject
     public GameObject gameObject => this;
 
     public static GameObject Find(string name) => Player.scene.Find(o => o.name == name);
-    public T GetComponent<T>() where T : class => this as T;
+    public T GetComponent<T>() => (T)(object)this;
     public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 
     public static GameObject Instantiate(GameObject original, Vector2 position, Quaternion rotation)

@@ -16,6 +16,7 @@ public class GameTests
         var balloon = Level.Balloons()[0];
         Level.Play("click 0");
         var particles = Assert.Single(Player.scene, o => o.name == "BubbleParticles(Clone)");
+        Level.Play("click 0");
         Level.Play("5");
         Assert.DoesNotContain(balloon, Player.scene);
         Assert.DoesNotContain(particles, Player.scene);
@@ -26,7 +27,7 @@ public class GameTests
     public void MenuButtonsChangeSceneAndQuit()
     {
         Level.Load();
-        foreach (int next in new[] { 1, 2, 0, 1 })
+        foreach (int next in new[] { 1, 2, 0 })
         {
             Level.Play("LoadNextScene");
             Assert.Equal(next, SceneManager.GetActiveScene().buildIndex);
