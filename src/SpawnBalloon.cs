@@ -30,7 +30,7 @@ public class SpawnBalloon : MonoBehaviour
         currentBalloon ++;
 
         Vector2 spawnPoint = new Vector2(Random.Range(-8f, 8f), -6.7f);               // Spawn point across the width of the camera, below its bottom edge.
-        GameObject balloon = Instantiate(TestBalloon, spawnPoint, Quaternion.identity);
+        Instantiate(TestBalloon, spawnPoint, Quaternion.identity);
 
         // With 0.8 seconds, filling ten empty slots takes about eight seconds.
         yield return new WaitForSeconds (timetospawn);
